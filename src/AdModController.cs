@@ -46,8 +46,10 @@ public class AdModController : MonoBehaviour {
 		// Load an interstitial ad.
 		AdRequest.Builder builder = new AdRequest.Builder ();
 
+		#if UNITY_ANDROID && !UNITY_EDITOR
 		if (Debug.isDebugBuild)
 			builder.AddTestDevice (getAndroidId ());
+		#endif
 
 		AdRequest request = builder.Build ();
 		interstitial.LoadAd (request);

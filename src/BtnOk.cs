@@ -35,6 +35,7 @@ public class BtnOk : MonoBehaviour {
 				TimerDown = 0f;
 			}
 			if (TimerDown == 0f) {
+				IsPress = false;
 				Controller.MoveNextState ();
 				Controller.soundManager.PlaySound (4);
 			}

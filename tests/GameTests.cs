@@ -24,7 +24,9 @@ public class GameTests {
 		Play.Ok.SendMessage ("Update");
 		Assert.True (Play.Next.activeSelf);
 		Assert.True (Play.Controller.soundManager.Sounds[4].isPlaying);
+		Play.Book.SendMessage ("OnMouseDown");
 		Play.Ok.SendMessage ("Update");
+		Assert.True (Play.Next.activeSelf);
 	}
 
 	[Fact]
