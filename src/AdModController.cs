@@ -21,8 +21,7 @@ public class AdModController : MonoBehaviour {
 		AndroidJavaObject currentActivity = up.GetStatic<AndroidJavaObject>("currentActivity");
 		AndroidJavaObject contentResolver = currentActivity.Call<AndroidJavaObject>("getContentResolver");
 		AndroidJavaClass secure = new AndroidJavaClass("android.provider.Settings$Secure");
-		string android_id = secure.CallStatic<string>("getString", contentResolver, "android_id");
-		return android_id;
+		return secure.CallStatic<string>("getString", contentResolver, "android_id");
 	}
 
 	public void PreloadAd(bool autoShow) {
